@@ -24,7 +24,6 @@ Constants.mainMenuAd = true;
 new GameObject ("Constants").AddComponent<Constants> ();
 Console.WriteLine ($"Constants started: laps {Constants.laps}, mainMenuAd kept {Constants.mainMenuAd}");
 GameObject mainCam = new GameObject ("Main Camera");
-mainCam.AddComponent<Camera> ();
 SmoothFollow follow = mainCam.AddComponent<SmoothFollow> ();
 GameObject vehicle = new GameObject ("Vehicle");
 GameObject campos = new GameObject ("campos");
@@ -35,7 +34,6 @@ for (int i = 0; i < 3; i++) {
 	mount.transform.SetParent (campos.transform);
 }
 GameObject driverCam = campos.transform.GetChild (1).gameObject;
-driverCam.AddComponent<Camera> ();
 driverCam.SetActive (false);
 CameraController controller = new GameObject ("CameraController").AddComponent<CameraController> ();
 controller.MainCam = mainCam;

@@ -1,3 +1,3 @@
-// Stand-in for DOTween (DG.Tweening), which is not served: nothing of it is called, so only its namespace is here.
+// Stand-in for DOTween (not served): nothing of it is called, so only its namespace.
 namespace DG.Tweening {
 }

@@ -1,5 +1,4 @@
-// Stand-in for RCC_Settings, the Realistic Car Controller settings asset, which is not served: its one instance
-// and the two steering flags that ControllSelection sets.
+// Stand-in for the Realistic Car Controller settings asset (not served): the flags ControllSelection sets.
 public class RCC_Settings {
 	public static RCC_Settings Instance = new RCC_Settings();
 	public bool useAccelerometerForSteering;

@@ -1,5 +1,4 @@
-// Stand-in for the Standard Assets camera script SmoothFollow, which is not served: only the fields that
-// CameraController sets; following the target each frame is the engine's part and is not here.
+// Stand-in for the Standard Assets camera script SmoothFollow (not served): the fields CameraController sets.
 namespace UnityStandardAssets.Utility {
 	public class SmoothFollow : UnityEngine.MonoBehaviour {
 		public UnityEngine.Transform target;

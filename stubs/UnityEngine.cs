@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine), the host that loads the scripts and is not rebuilt here: only the
-// members that the scripts, example/ and the tests call. The engine's messages (OnEnable, Start, OnDisable) are
-// sent to a component's own methods, found by name, as Unity does.
+// Stand-in for the Unity engine, which is not rebuilt: only the members that are called. Its messages
+// (OnEnable, Start, OnDisable) go to a component's own methods, found by name.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
