@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class DataManager : MonoBehaviour {
-	private static int _deathCount;
 	/// <summary>
 	/// Every read goes to PlayerPrefs, defaulting to 0 if never saved.
 	/// </summary>
@@ -9,8 +8,7 @@ public class DataManager : MonoBehaviour {
 	{
 		get
 		{
-			_deathCount = PlayerPrefs.GetInt("DeathCount", 0);
-			return _deathCount;
+			return PlayerPrefs.GetInt("DeathCount", 0);
 		}
 		set 
 		{
