@@ -21,7 +21,7 @@ public class Constants : MonoBehaviour {
 	public static bool gameStart;
 
 	/// <summary>
-	/// These three are not reset in Start and keep their values across scenes.
+	/// These two and mainMenuAd are not reset in Start and keep their values across scenes.
 	/// </summary>
 	public static eVehicleType vehicleType;
 	public static eEnvoirnments envoirnmentNo;
